@@ -122,11 +122,12 @@ public class g_root : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Fields missing from PlayerPrefs read as 0, so move_r and ichi come back 0 rather than their
-	/// new-game values of 20 and 1 when no save exists.
+	/// With no save (no saved mark) Continue starts a new game, since fields missing from PlayerPrefs
+	/// read as 0 and ichi 0 has no map view.
 	/// </summary>
 	public void LoadGame()
 	{
+		if (PlayerPrefs.GetInt("CHO_1_d_check" )!=1){PushStartBt();return;}
 		item_a = PlayerPrefs.GetInt("CHO_1_item_a" );
 		item_b = PlayerPrefs.GetInt("CHO_1_item_b" );
 		item_c = PlayerPrefs.GetInt("CHO_1_item_c" );

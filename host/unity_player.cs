@@ -78,6 +78,8 @@ public class unity_player
 		}
 		game.Serifu_Book.AddComponent<serifu_cnt>();
 		game.Serifu_Thank.AddComponent<serifu_cnt>();
+		game.DialCLeft.AddComponent<dial_c_cnt>().left = true;
+		game.DialCRight.AddComponent<dial_c_cnt>();
 		for (int i = 0; i < 3; i++)
 		{
 			game.ButtonDial_A[i] = make("ButtonDial_A" + (i + 1), true);

@@ -32,8 +32,8 @@ public class g_root : MonoBehaviour
 	//てぶくろ
 	public static int hand = 0;
 	
-	//保存するか
-	public static int save_on = 1;
+	//セーブ禁止
+	public static int save_ban = 1;
 
 	//ダイアル
 	public static int[] dial_a = new int[3];
@@ -92,7 +92,7 @@ public class g_root : MonoBehaviour
 		
 		hand = 0;
 		
-		save_on = 1;
+		save_ban = 1;
 
 		//ダイヤル
 		dial_a[0] = 0;
@@ -169,7 +169,7 @@ public class g_root : MonoBehaviour
 		btl_cnt = 0;
 		btr_cnt = 0;
 
-		save_on = 1;
+		save_ban = 1;
 
 		sound01.PlayOneShot(sound01.clip);
 		SceneManager.LoadScene("Game_01");

@@ -109,7 +109,7 @@ public class game_main : MonoBehaviour {
 		}
 
 		//セーブ禁止フラグを落とす
-		g_root.save_on = 0;
+		g_root.save_ban = 0;
 
 		//サウンド事前保存
 		AudioSource[] ad = GetComponents<AudioSource> ();
@@ -122,7 +122,7 @@ public class game_main : MonoBehaviour {
 
 	//アイテムウィンドウ機能
 	public void itemUPback(){//アイテムウィンドウを棚に戻す
-		g_root.save_on = 0;
+		g_root.save_ban = 0;
 		ItemUpWindow.transform.localPosition = new Vector3(0,0,0);
 	}
 	public void M002003(){
@@ -223,7 +223,7 @@ public class game_main : MonoBehaviour {
 			ItemICon_Waku.SetActive(false);//アイコン額縁消去
 			ItemICon_H.SetActive(false);//灯りアイコン消去
 			g_root.ichi=54;//シーケンス54に移行
-			g_root.save_on=1;//これ以降のセーブ禁止
+			g_root.save_ban=1;//これ以降のセーブ禁止
 			DisplayMap();//マップ表示
 		}
 	}
@@ -420,7 +420,7 @@ public class game_main : MonoBehaviour {
 		g_root.move_r=0;//ルートリセット
 		g_root.move_l=0;
 		g_root.move_d=0;
-		g_root.save_on=1;//セーブ禁止
+		g_root.save_ban=1;//セーブ禁止
 		g_root.hand=0;//アイコン選択リセット
 		SceneManager.LoadScene("Ending");//エンディングへ移行
 	}
@@ -609,7 +609,7 @@ public class game_main : MonoBehaviour {
 
 	//ゲームをセーブ
 	public void SaveGame(){
-		if(g_root.save_on==0){
+		if(g_root.save_ban==0){
 			//セーブ音
 			sound05.PlayOneShot(sound05.clip);
 

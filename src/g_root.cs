@@ -50,8 +50,8 @@ public class g_root : MonoBehaviour
 	public static int btl_cnt = 0;
 	public static int btr_cnt = 0;
 
-	//サウンドオン
-	public static int se_on = 0;
+	//サウンドオフ
+	public static int se_off = 0;
 
 	// Use this for initialization
 	void Start () 
@@ -113,7 +113,7 @@ public class g_root : MonoBehaviour
 		btl_cnt = 0;
 		btr_cnt = 0;
 
-		se_on = 0;
+		se_off = 0;
 
 		// PlayOneShot is called before LoadScene; if this object is not kept across the load, the
 		// click may be cut short.
@@ -154,7 +154,7 @@ public class g_root : MonoBehaviour
 		dial_b[2] = PlayerPrefs.GetInt("CHO_1_dial_b2" );
 		dial_c = PlayerPrefs.GetInt("CHO_1_dial_c" );
 
-		se_on = PlayerPrefs.GetInt("CHO_1_se_on" );
+		se_off = PlayerPrefs.GetInt("CHO_1_se_on" );
 
 		// hand and the button-puzzle progress are never saved, so they reset to new-game values
 		// even when resuming.

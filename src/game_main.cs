@@ -100,7 +100,7 @@ public class game_main : MonoBehaviour {
 		}
 
 		//ＳＥ ＯＮ＆ＯＦＦ表示
-		if (g_root.se_on==1){
+		if (g_root.se_off==1){
 			AudioListener.volume = 0;//音量０
 			SeText.GetComponent<Text>().text = "♪-OFF";
 		}else{
@@ -596,12 +596,12 @@ public class game_main : MonoBehaviour {
 
 	//ＳＥＯＮＯＦＦ
 	public void seButton(){
-		if (g_root.se_on == 0){
-			g_root.se_on = 1;
+		if (g_root.se_off == 0){
+			g_root.se_off = 1;
 			AudioListener.volume = 0;//音量０
 			SeText.GetComponent<Text>().text = "♪-OFF";
 		}else{
-			g_root.se_on = 0;
+			g_root.se_off = 0;
 			AudioListener.volume = 1;//音量１
 			SeText.GetComponent<Text>().text = "♪-ON";
 		}
@@ -636,7 +636,7 @@ public class game_main : MonoBehaviour {
 			PlayerPrefs.SetInt("CHO_1_dial_b2", g_root.dial_b[2]);
 			PlayerPrefs.SetInt("CHO_1_dial_c", g_root.dial_c);
 			//オンオフ
-			PlayerPrefs.SetInt("CHO_1_se_on", g_root.se_on);
+			PlayerPrefs.SetInt("CHO_1_se_on", g_root.se_off);
 			//セーブ済みチェック
 			PlayerPrefs.SetInt ("CHO_1_d_check", 1);
 			PlayerPrefs.Save ();
